@@ -82,13 +82,14 @@ namespace MouseGesture_Net
 			if(e.Button == MouseButtons.Right){
 				label1.Text="";
 
-				mg.Start(this,new Point(e.X,e.Y));
+				//ラベルで押してもフォームの座標で始める
+				mg.Start(this,PointToClient(((Control)sender).PointToScreen(new Point(e.X,e.Y))));
 			}
 		}
 
 		private void Form1_MouseMove(object sender, MouseEventArgs e)
 		{
-			Arrow a=mg.Test(new Point(e.X,e.Y));
+			Arrow a=mg.Test(PointToClient(((Control)sender).PointToScreen(new Point(e.X,e.Y))));
 
 			if(a!=Arrow.none)
 			{

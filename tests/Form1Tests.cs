@@ -31,6 +31,13 @@ namespace MouseGesture_Net
 				Assert.Equal("label1", Drag(form, MouseButtons.Left));
 				Assert.Equal("→↑end", Drag(form, MouseButtons.Right));
 				Assert.Equal("→↑end", Drag(label, MouseButtons.Right));
+
+				// Windows ではラベルで押したあとの移動がフォームに届く（ラベルは (8,16) にある）
+				Raise(label, "OnMouseDown", MouseButtons.Right, 10, 10);
+				Raise(form, "OnMouseMove", MouseButtons.Right, 19, 26);
+				Raise(form, "OnMouseMove", MouseButtons.Right, 50, 26);
+				Raise(form, "OnMouseUp", MouseButtons.Right, 50, 26);
+				Assert.Equal("→end", label.Text);
 			}
 		}
 	}
