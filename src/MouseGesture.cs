@@ -41,7 +41,7 @@ namespace MouseGesture_Net
 		{
 			enable=false;
 			direction=new Direction[4];
-			for(int i=0;i<4;i++)
+			for(int i=0;i<direction.Length;i++)
 				direction[i]=new Direction();
 			range=15;
 		}
@@ -118,7 +118,7 @@ namespace MouseGesture_Net
 		}
 		private void resetDirection()
 		{
-			for(int i=0;i<4;i++)
+			for(int i=0;i<direction.Length;i++)
 				direction[i].Reset();
 		}
 
